@@ -1,0 +1,120 @@
+using System.Reflection;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WebCam.Tests
+{
+	/// <summary>
+	/// Starts Form1 as Program.Main does, in a working folder of its own, with the stand-in camera
+	/// filming the pictures the test makes (cam0.png, cam1.png, ... in name order).
+	/// </summary>
+	sealed class Harness : IDisposable
+	{
+		const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+		public readonly string Dir;
+		public readonly Form1 Form;
+
+		public Harness(string? ini, params Bitmap[] cameras)
+		{
+			Dir = Path.Combine(Path.GetTempPath(), "webcam-test-" + Guid.NewGuid().ToString("N"));
+			string cams = Path.Combine(Dir, "cams");
+			Directory.CreateDirectory(cams);
+			for (int i = 0; i < cameras.Length; i++)
+				cameras[i].Save(Path.Combine(cams, $"cam{i}.png"));
+			if (ini != null) File.WriteAllText(Path.Combine(Dir, Form1.ininame), ini);
+			Directory.SetCurrentDirectory(Dir);
+			Environment.SetEnvironmentVariable("WEBCAM_CAMERAS", cams);
+			// Static state of an earlier test is set back to what a new program has.
+			Form1.paramVal = new();
+			Form1.pf = null;
+			Form1.Params.camera_ident = "";
+			Form1.Params.varZoom = 1.4f;
+			Form1.Params.parRingR = [192, 192, 192, 192, 192];
+			Form1.Params.parRingG = [192, 192, 192, 192, 192];
+			Form1.Params.parRingB = [192, 192, 192, 192, 192];
+			Form1.Params.parSharp2 = [4, 6];
+			foreach (string flag in new[] { "dorestart", "dozoom", "restarted" })
+				typeof(Form1).GetField(flag, All)!.SetValue(null, false);
+			Form = new Form1();
+			Form.Show();
+			if (cameras.Length > 0) Until(() => Shown() != null);
+		}
+
+		public T Get<T>(string name) => (T)typeof(Form1).GetField(name, All)!.GetValue(Form)!;
+
+		public void Set(string name, object value) => typeof(Form1).GetField(name, All)!.SetValue(Form, value);
+
+		public object? Call(string name, params object?[] args) => typeof(Form1).GetMethod(name, All)!.Invoke(Form, args);
+
+		public static void Pump(int ms)
+		{
+			var watch = System.Diagnostics.Stopwatch.StartNew();
+			while (watch.ElapsedMilliseconds < ms)
+			{
+				Application.DoEvents();
+				Thread.Sleep(5);
+			}
+		}
+
+		public static void Until(Func<bool> done, int ms = 8000)
+		{
+			var watch = System.Diagnostics.Stopwatch.StartNew();
+			while (!done() && watch.ElapsedMilliseconds < ms)
+			{
+				Application.DoEvents();
+				Thread.Sleep(5);
+			}
+			Assert.True(done(), "timed out");
+		}
+
+		/// <summary>
+		/// A copy of the picture that pic shows now, or null; the worker may dispose the shown
+		/// bitmap at any time, so a copy that fails is tried again.
+		/// </summary>
+		public Bitmap? Shown()
+		{
+			for (int i = 0; i < 50; i++)
+			{
+				try
+				{
+					Image? image = Get<PictureBox>("pic").Image;
+					return image == null ? null : new Bitmap(image);
+				}
+				catch (Exception) { Thread.Sleep(2); }
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Waits for a picture from a frame that arrives after this call.
+		/// </summary>
+		public Bitmap Next()
+		{
+			Image? old = Get<PictureBox>("pic").Image;
+			Until(() => Get<PictureBox>("pic").Image != old);
+			Pump(100);
+			return Shown()!;
+		}
+
+		public void Dispose()
+		{
+			Form.Close();
+			Form.Dispose();
+			Pump(50);
+			Directory.SetCurrentDirectory(Path.GetTempPath());
+			try { Directory.Delete(Dir, true); } catch (IOException) { }
+		}
+
+		/// <summary>
+		/// A picture of the given size whose pixels come from f(x, y).
+		/// </summary>
+		public static Bitmap Picture(int width, int height, Func<int, int, Color> f)
+		{
+			Bitmap b = new(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+			for (int y = 0; y < height; y++)
+				for (int x = 0; x < width; x++)
+					b.SetPixel(x, y, f(x, y));
+			return b;
+		}
+	}
+}
