@@ -1088,7 +1088,7 @@ namespace WebCam
 				int y = (int)(e.Y / zoom);
 				if (rbRight.Checked || rbLeft.Checked)
 				{
-					if (x < vheight / 2)
+					if (x < vwidth / 2)
 					{ 
 						paramVal.ParFrame[0] = x; 
 					}
@@ -1096,7 +1096,7 @@ namespace WebCam
 					{ 
 						paramVal.ParFrame[2] = x; 
 					}
-                    if (y < vwidth / 2)
+                    if (y < vheight / 2)
 					{
 						paramVal.ParFrame[1] = y; 
 					}
@@ -1469,7 +1469,7 @@ namespace WebCam
 				{
 					// Snapshots always go to temp.png, so an opened temp.png is renamed first so
 					// the next shot does not overwrite it.
-					if (fotoname == currentdir + "\\" + tempfilename)
+					if (fotoname == Path.Combine(currentdir, tempfilename))
 					{
 						fotoname = RenameFileWithDialog(fotoname);
 					}

@@ -46,6 +46,32 @@ namespace WebCam.Tests
 
 		public object? Call(string name, params object?[] args) => typeof(Form1).GetMethod(name, All)!.Invoke(Form, args);
 
+		/// <summary>
+		/// Raises an event of a control through its own On... method, as a user's action does.
+		/// </summary>
+		public static void Raise(Control control, string method, EventArgs e) =>
+			typeof(Control).GetMethod(method, All)!.Invoke(control, [e]);
+
+		/// <summary>
+		/// Answers the next file dialogs, one name each, as a user types it and presses Open or Save.
+		/// </summary>
+		static System.Windows.Forms.Timer? timer;
+
+		public static void Answer(params string[] names)
+		{
+			Queue<string> queue = new(names);
+			timer = new() { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				Form? dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+				if (dialog == null) return;
+				dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = queue.Dequeue();
+				dialog.Controls.OfType<Button>().First(b => b.Text is "Open" or "Save").PerformClick();
+				if (queue.Count == 0) timer!.Stop();
+			};
+			timer.Start();
+		}
+
 		public static void Pump(int ms)
 		{
 			var watch = System.Diagnostics.Stopwatch.StartNew();
@@ -98,7 +124,9 @@ namespace WebCam.Tests
 
 		public void Dispose()
 		{
-			Form.Close();
+			timer?.Stop();
+			foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
+				open.Close();
 			Form.Dispose();
 			Pump(50);
 			Directory.SetCurrentDirectory(Path.GetTempPath());
