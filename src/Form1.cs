@@ -990,6 +990,8 @@ namespace WebCam
 			// moniker into Params.camera_ident.
 			int lclcam = 0;
 			string res1 = "0;0";
+			// Compared below as it stood before the probe, whose SelectedIndex changes overwrite it.
+			string lclident = Params.camera_ident;
 			try
 			{
 				for (int d = 0; d < filterInfoCollection!.Count; d++)
@@ -999,7 +1001,7 @@ namespace WebCam
 					videoCaptureDevice = new VideoCaptureDevice(filterInfoCollection![cboCamera.SelectedIndex].MonikerString);
 					if (videoCaptureDevice.VideoCapabilities.Length != 0)
 					{
-						if (Params.camera_ident == filterInfoCollection![d].MonikerString)
+						if (lclident == filterInfoCollection![d].MonikerString)
 						{
 							lclcam = d;
 							videoCaptureDevice = null;

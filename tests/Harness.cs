@@ -6,7 +6,8 @@ namespace WebCam.Tests
 {
 	/// <summary>
 	/// Starts Form1 as Program.Main does, in a working folder of its own, with the stand-in camera
-	/// filming the pictures the test makes (cam0.png, cam1.png, ... in name order).
+	/// filming the pictures the test makes (cam0.png, cam1.png, ... in name order). {cams} in the
+	/// WebCam.ini text stands for their folder.
 	/// </summary>
 	sealed class Harness : IDisposable
 	{
@@ -21,9 +22,11 @@ namespace WebCam.Tests
 			Directory.CreateDirectory(cams);
 			for (int i = 0; i < cameras.Length; i++)
 				cameras[i].Save(Path.Combine(cams, $"cam{i}.png"));
-			if (ini != null) File.WriteAllText(Path.Combine(Dir, Form1.ininame), ini);
+			if (ini != null) File.WriteAllText(Path.Combine(Dir, Form1.ininame), ini.Replace("{cams}", cams));
 			Directory.SetCurrentDirectory(Dir);
 			Environment.SetEnvironmentVariable("WEBCAM_CAMERAS", cams);
+			// Mono's file dialogs without a folder of their own start in the desktop folder.
+			Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Dir);
 			// Static state of an earlier test is set back to what a new program has.
 			Form1.paramVal = new();
 			Form1.pf = null;
@@ -42,9 +45,33 @@ namespace WebCam.Tests
 
 		public T Get<T>(string name) => (T)typeof(Form1).GetField(name, All)!.GetValue(Form)!;
 
-		public void Set(string name, object value) => typeof(Form1).GetField(name, All)!.SetValue(Form, value);
+		public void Set(string name, object? value) => typeof(Form1).GetField(name, All)!.SetValue(Form, value);
 
 		public object? Call(string name, params object?[] args) => typeof(Form1).GetMethod(name, All)!.Invoke(Form, args);
+
+		/// <summary>
+		/// Stops the timer, so that no restart brings the camera back, and the camera, and waits for
+		/// the frame in work: no live frame comes between after this.
+		/// </summary>
+		public void StopCamera()
+		{
+			Get<System.Windows.Forms.Timer>("timer1").Stop();
+			Call("StopVideo", Get<AForge.Video.DirectShow.VideoCaptureDevice>("videoCaptureDevice"));
+			Until(() => !Get<bool>("frameprocess"));
+		}
+
+		/// <summary>
+		/// Runs the frame processing once, as the worker does, on frame with previous as the last
+		/// processed frame; returns the picture shown then. The camera must be stopped.
+		/// </summary>
+		public Bitmap Process(Bitmap frame, Bitmap? previous)
+		{
+			Set("img", frame);
+			Set("imgc", previous);
+			Set("img2", null);
+			Call("VideoCaptureDevice_NewFrame2", null, null);
+			return Shown()!;
+		}
 
 		/// <summary>
 		/// Raises an event of a control through its own On... method, as a user's action does.
@@ -60,11 +87,16 @@ namespace WebCam.Tests
 		public static void Answer(params string[] names)
 		{
 			Queue<string> queue = new(names);
+			Form? seen = null;
+			int ticks = 0;
 			timer = new() { Interval = 200 };
 			timer.Tick += (s, e) =>
 			{
 				Form? dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-				if (dialog == null) return;
+				// Mono's dialog deadlocks when it closes while it still makes its thumbnails, so
+				// the answer comes after the dialog has stood for a while.
+				if (dialog != seen) { seen = dialog; return; }
+				if (dialog == null || ++ticks % 4 != 0) return;
 				dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = queue.Dequeue();
 				dialog.Controls.OfType<Button>().First(b => b.Text is "Open" or "Save").PerformClick();
 				if (queue.Count == 0) timer!.Stop();
@@ -131,6 +163,14 @@ namespace WebCam.Tests
 			Pump(50);
 			Directory.SetCurrentDirectory(Path.GetTempPath());
 			try { Directory.Delete(Dir, true); } catch (IOException) { }
+		}
+
+		public static Bitmap Flat(int width, int height, Color color)
+		{
+			Bitmap b = new(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+			using Graphics g = Graphics.FromImage(b);
+			g.Clear(color);
+			return b;
 		}
 
 		/// <summary>
