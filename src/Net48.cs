@@ -1,8 +1,6 @@
+// Members that .NET Framework 4.8 lacks and no package fills, for the calls the program makes.
 namespace WebCam
 {
-	/// <summary>
-	/// Members that .NET Framework 4.8 lacks and no package fills, for the calls the program makes.
-	/// </summary>
 	public enum HighDpiMode { SystemAware }
 
 	static class Net48
