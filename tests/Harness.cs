@@ -12,6 +12,11 @@ namespace WebCam.Tests
 	sealed class Harness : IDisposable
 	{
 		const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+		/// <summary>
+		/// A WebCam.ini that turns the picture not at all and checks no processing.
+		/// </summary>
+		public const string Plain = "[UI]\ndirection = left\nsharpen = false\nmean = false\n";
+
 		public readonly string Dir;
 		public readonly Form1 Form;
 

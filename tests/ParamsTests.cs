@@ -53,7 +53,7 @@ namespace WebCam.Tests
 		[Fact]
 		public void Find_SetsTheFrameAtTheFirstStepOutFromTheCentre_OrAtTheEnds()
 		{
-			using Harness h = new("[UI]\ndirection = left\nsharpen = false\nmean = false\n", Harness.Flat(640, 480, Color.Gray));
+			using Harness h = new(Harness.Plain, Harness.Flat(640, 480, Color.Gray));
 			h.StopCamera();
 			h.Get<Button>("btParams").PerformClick();
 			((CheckBox)Form1.pf!.Controls["cbFind"]).Checked = true;

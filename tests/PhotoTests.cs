@@ -2,12 +2,10 @@ namespace WebCam.Tests
 {
 	public class PhotoTests
 	{
-		const string Plain = "[UI]\ndirection = left\nsharpen = false\nmean = false\n";
-
 		[Fact]
 		public void Photo_CountsDown_ClickSkipsAhead_ShotIsSavedAndFrozen_ClickReturnsToLive()
 		{
-			using Harness h = new(Plain, Harness.Picture(64, 48, (x, y) => x < 32 ? Color.Red : Color.Blue));
+			using Harness h = new(Harness.Plain, Harness.Picture(64, 48, (x, y) => x < 32 ? Color.Red : Color.Blue));
 			Button foto = h.Get<Button>("btFoto");
 			foto.PerformClick();
 			Harness.Until(() => foto.Text == "5");
@@ -35,7 +33,7 @@ namespace WebCam.Tests
 		[Fact]
 		public void Countdown_ShowsFiveToOne_ThenShootsAtSix()
 		{
-			using Harness h = new(Plain, Harness.Flat(64, 48, Color.Gray));
+			using Harness h = new(Harness.Plain, Harness.Flat(64, 48, Color.Gray));
 			h.StopCamera();
 			Button foto = h.Get<Button>("btFoto");
 			foto.PerformClick();
@@ -59,7 +57,7 @@ namespace WebCam.Tests
 		[Fact]
 		public void Help_WithoutAnleitungPdf_SaysTheHelpFileWasNotFound()
 		{
-			using Harness h = new(Plain, Harness.Flat(64, 48, Color.Gray));
+			using Harness h = new(Harness.Plain, Harness.Flat(64, 48, Color.Gray));
 			string? said = null;
 			System.Windows.Forms.Timer timer = new() { Interval = 200 };
 			timer.Tick += (s, e) =>
@@ -78,7 +76,7 @@ namespace WebCam.Tests
 		[Fact]
 		public void DarkMode_TogglesAndIsSavedAtOnce()
 		{
-			using Harness h = new(Plain, Harness.Flat(64, 48, Color.Gray));
+			using Harness h = new(Harness.Plain, Harness.Flat(64, 48, Color.Gray));
 			string ini = Path.Combine(h.Dir, Form1.ininame);
 			h.Get<Button>("btParams").PerformClick();
 			h.Get<Button>("btnDrakMode").PerformClick();

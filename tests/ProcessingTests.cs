@@ -2,8 +2,6 @@ namespace WebCam.Tests
 {
 	public class ProcessingTests
 	{
-		const string Plain = "[UI]\ndirection = left\nsharpen = false\nmean = false\n";
-
 		static Color Grey(int v) => Color.FromArgb(v, v, v);
 
 		/// <summary>
@@ -12,7 +10,7 @@ namespace WebCam.Tests
 		/// </summary>
 		static Harness Stopped(int width = 64, int height = 48)
 		{
-			Harness h = new(Plain, Harness.Flat(width, height, Color.Gray));
+			Harness h = new(Harness.Plain, Harness.Flat(width, height, Color.Gray));
 			h.StopCamera();
 			h.Get<CheckBox>("cbMitteln").Checked = true;
 			h.Set("seccount", 11);
@@ -24,7 +22,7 @@ namespace WebCam.Tests
 		public void Sharpen_BothFiltersRaiseTheEdgeOfTheLivePicture()
 		{
 			// A step from 50 to 100 at x 32.
-			using Harness h = new(Plain, Harness.Picture(64, 48, (x, y) => Grey(x < 32 ? 50 : 100)));
+			using Harness h = new(Harness.Plain, Harness.Picture(64, 48, (x, y) => Grey(x < 32 ? 50 : 100)));
 			h.Get<CheckBox>("cbSharpen1").Checked = true;
 			Harness.Until(() => h.Shown()!.GetPixel(32, 20).R == 200);
 			Bitmap shown = h.Next();
@@ -63,7 +61,7 @@ namespace WebCam.Tests
 		[Fact]
 		public void Averaging_StretchesAndAveragesTheLivePicture()
 		{
-			using Harness h = new(Plain, Harness.Flat(64, 48, Grey(100)));
+			using Harness h = new(Harness.Plain, Harness.Flat(64, 48, Grey(100)));
 			h.Get<CheckBox>("cbMitteln").Checked = true;
 			// Limits 15 and 129 from the histograms stretch 100 to 197, and the running mean
 			// with the previous frame settles at 196.
@@ -152,7 +150,7 @@ namespace WebCam.Tests
 		}
 
 		[Fact]
-		public void Averaging_IsSkippedAtSeconds4And10_AndResetWhenFramesChange()
+		public void Averaging_IsSkippedAtCountdownSecond4_AndResetWhenFramesChange()
 		{
 			using Harness h = Stopped();
 			Form1.paramVal.ParMean = 0;
@@ -169,7 +167,7 @@ namespace WebCam.Tests
 		[Fact]
 		public void Invert_TurnsEachColourByteAround_BothWindowsInStep()
 		{
-			using Harness h = new(Plain, Harness.Flat(64, 48, Color.FromArgb(10, 100, 200)));
+			using Harness h = new(Harness.Plain, Harness.Flat(64, 48, Color.FromArgb(10, 100, 200)));
 			h.Get<CheckBox>("cbInvert").Checked = true;
 			Harness.Until(() => h.Shown()!.GetPixel(5, 5).R == 245);
 			Assert.Equal(Color.FromArgb(245, 155, 55).ToArgb(), h.Next().GetPixel(5, 5).ToArgb());
