@@ -84,11 +84,11 @@ namespace WebCam.Tests
 		public static void Raise(Control control, string method, EventArgs e) =>
 			typeof(Control).GetMethod(method, All)!.Invoke(control, [e]);
 
+		static System.Windows.Forms.Timer? timer;
+
 		/// <summary>
 		/// Answers the next file dialogs, one name each, as a user types it and presses Open or Save.
 		/// </summary>
-		static System.Windows.Forms.Timer? timer;
-
 		public static void Answer(params string[] names)
 		{
 			Queue<string> queue = new(names);
@@ -109,17 +109,10 @@ namespace WebCam.Tests
 			timer.Start();
 		}
 
-		public static void Pump(int ms)
-		{
-			var watch = System.Diagnostics.Stopwatch.StartNew();
-			while (watch.ElapsedMilliseconds < ms)
-			{
-				Application.DoEvents();
-				Thread.Sleep(5);
-			}
-		}
-
-		public static void Until(Func<bool> done, int ms = 8000)
+		/// <summary>
+		/// Handles the window messages until done or ms have passed.
+		/// </summary>
+		static void Wait(Func<bool> done, int ms)
 		{
 			var watch = System.Diagnostics.Stopwatch.StartNew();
 			while (!done() && watch.ElapsedMilliseconds < ms)
@@ -127,8 +120,20 @@ namespace WebCam.Tests
 				Application.DoEvents();
 				Thread.Sleep(5);
 			}
+		}
+
+		public static void Pump(int ms) => Wait(() => false, ms);
+
+		public static void Until(Func<bool> done, int ms = 8000)
+		{
+			Wait(done, ms);
 			Assert.True(done(), "timed out");
 		}
+
+		/// <summary>
+		/// Waits until the view has restarted with the given zoom.
+		/// </summary>
+		public void Settled(float zoom) => Until(() => Get<float>("zoom") == zoom && !Get<bool>("dorestart"));
 
 		/// <summary>
 		/// A copy of the picture that pic shows now, or null; the worker may dispose the shown

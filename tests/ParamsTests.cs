@@ -9,7 +9,7 @@ namespace WebCam.Tests
 		{
 			using Harness h = new("[UI]\nsharpen = false\n", Harness.Flat(640, 480, Color.FromArgb(100, 100, 100)));
 			h.Get<RadioButton>("rbZoom1").Checked = true;
-			Harness.Until(() => h.Get<float>("zoom") == 1f && !h.Get<bool>("dorestart"));
+			h.Settled(1f);
 			h.Get<Button>("btParams").PerformClick();
 			Assert.NotNull(Form1.pf);
 			Assert.True(h.Get<RadioButton>("rbZoomFit").Checked);

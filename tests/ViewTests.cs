@@ -5,23 +5,20 @@ namespace WebCam.Tests
 		static void Wheel(Harness h, int delta) =>
 			Harness.Raise(h.Get<RadioButton>("RbZoomVar"), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, delta));
 
-		static void Settled(Harness h, float zoom) =>
-			Harness.Until(() => h.Get<float>("zoom") == zoom && !h.Get<bool>("dorestart"));
-
 		[Fact]
 		public void Zoom_ButtonsSetTheScaleOfTheTurnedPicture()
 		{
 			using Harness h = new(null, Harness.Flat(64, 48, Color.Gray));
 			PictureBox pic = h.Get<PictureBox>("pic");
 			h.Get<RadioButton>("rbZoom2").Checked = true;
-			Settled(h, 2f);
+			h.Settled(2f);
 			Assert.Equal(new Size(96, 128), pic.Size);
 			h.Get<RadioButton>("rbZoom1").Checked = true;
-			Settled(h, 1f);
+			h.Settled(1f);
 			Assert.Equal(new Size(48, 64), pic.Size);
 			h.Get<RadioButton>("RbZoomVar").Text = "1.4";
 			h.Get<RadioButton>("RbZoomVar").Checked = true;
-			Settled(h, 1.4f);
+			h.Settled(1.4f);
 			Assert.Equal(new Size(67, 89), pic.Size);
 			// Fit: the whole picture fits the panel and fills one of its sides.
 			h.Get<RadioButton>("rbZoomFit").Checked = true;
@@ -40,7 +37,7 @@ namespace WebCam.Tests
 			Assert.True(field.Checked);
 			Assert.Equal("1.5", field.Text);
 			Assert.Equal(1.5f, Form1.Params.varZoom);
-			Settled(h, 1.5f);
+			h.Settled(1.5f);
 			field.Text = "1.1";
 			Wheel(h, -120);
 			Assert.True(h.Get<RadioButton>("rbZoom1").Checked);
@@ -57,7 +54,7 @@ namespace WebCam.Tests
 			Assert.True(h.Get<RadioButton>("rbZoomFit").Checked);
 			Wheel(h, 120);
 			Assert.True(h.Get<RadioButton>("rbZoom1").Checked);
-			Settled(h, 1f);
+			h.Settled(1f);
 		}
 
 		[Fact]
@@ -91,11 +88,11 @@ namespace WebCam.Tests
 			using Harness h = new(null, Harness.Flat(640, 480, Color.Gray));
 			Assert.Equal(Point.Empty, Drag(h));
 			h.Get<RadioButton>("rbZoom2").Checked = true;
-			Settled(h, 2f);
+			h.Settled(2f);
 			Assert.Equal(new Point(20, 40), Drag(h));
 			h.Get<Button>("btParams").PerformClick();
 			h.Get<RadioButton>("rbZoom2").Checked = true;
-			Settled(h, 2f);
+			h.Settled(2f);
 			Assert.Equal(Point.Empty, Drag(h));
 		}
 	}
