@@ -703,7 +703,7 @@ namespace WebCam
 							else
 							{
 								if (i == blockanz - 2)
-									paramVal.ParFrame[2] = (i + 1) * 40;
+									paramVal.ParFrame[2] = (i + 1) * 40 - 1;
 							}
 						}
 						int xxs = (imgw11 - 40) / 2;
@@ -736,7 +736,7 @@ namespace WebCam
 							else
 							{
 								if (i == blockanzy - 2)
-									paramVal.ParFrame[3] = (i + 1) * 40;
+									paramVal.ParFrame[3] = (i + 1) * 40 - 1;
 							}
 						}
 						left_xs = paramVal.ParFrame[0]; down_ys = paramVal.ParFrame[1];

@@ -66,10 +66,15 @@ namespace WebCam.Tests
 			Bitmap page() => Harness.Picture(640, 480, (x, y) => x >= 200 && x < 440 && y >= 120 && y < 360 ? Color.White : Color.Black);
 			h.Process(page(), Harness.Flat(640, 480, Color.Gray));
 			Assert.Equal(new[] { 240, 160, 400, 320 }, Form1.paramVal.ParFrame);
-			// No step is larger than FindDif 255.
-			Form1.paramVal.ParFindDif = 255;
-			h.Process(page(), Harness.Flat(640, 480, Color.Gray));
-			Assert.Equal(new[] { 81, 40, 640, 480 }, Form1.paramVal.ParFrame);
+			// No step is larger than FindDif 255: the frame ends at the last pixel of the last
+			// whole block, and with the window open the worker draws it there and goes on.
+			h.Get<Button>("btParams").PerformClick();
+			Field("udFindDif").Value = 255;
+			Bitmap shown = h.Process(page(), Harness.Flat(640, 480, Color.Gray));
+			Assert.Equal(new[] { 81, 40, 639, 479 }, Form1.paramVal.ParFrame);
+			Assert.Equal(Color.FromArgb(255, 128, 128).ToArgb(), shown.GetPixel(639, 240).ToArgb());
+			Assert.False(h.Get<bool>("frameprocess"));
+			Form1.pf!.Close();
 		}
 
 		[Fact]
