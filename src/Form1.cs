@@ -168,7 +168,8 @@ namespace WebCam
 				try
 				{
 					// Picks the capability with the widest frame, with res0 holding "width;index";
-					// ties keep the first. A failure leaves the device at its default resolution.
+					// ties keep the first. A failure leaves the device at its default resolution, and the
+					// view at the last frame size (1024x768 at first).
 					if (videoCaptureDevice.VideoCapabilities.Length != 0)
 					{
 						string res0 = "0;0";
@@ -185,8 +186,8 @@ namespace WebCam
 				catch { }
 				videoCaptureDevice.Start();
 			}
-			vwidth = videoCaptureDevice.VideoResolution.FrameSize.Width;
-			vheight = videoCaptureDevice.VideoResolution.FrameSize.Height;
+			vwidth = videoCaptureDevice.VideoResolution?.FrameSize.Width ?? vwidth;
+			vheight = videoCaptureDevice.VideoResolution?.FrameSize.Height ?? vheight;
 			// Fit mode takes the smaller scale so the whole picture fits. Example: a 1264x940
 			// panel and a 1280x720 camera with top give 1264/720 = 1.76 and 940/1280 = 0.73, so
 			// zoom is 0.73.
@@ -848,9 +849,10 @@ namespace WebCam
 			//Now we can filter the image
 			if (paramVal.ParInvert)
 				new Invert().ApplyInPlace(img);
-			pic.Image = img;
-			// The previous bitmap is disposed only after pic shows the new one.
-			img2?.Dispose();
+			// pic takes the new bitmap on the UI thread, and the previous one is disposed only after
+			// pic shows the new one. Both are held here, as the next frame replaces img and img2.
+			Bitmap? shown = img, previous = img2;
+			pic.BeginInvoke(() => { pic.Image = shown; previous?.Dispose(); });
 			framecount = (framecount + 1) % 4;
 			frameprocess = false;
 		}
@@ -1484,7 +1486,8 @@ namespace WebCam
 						Thread.Sleep(100);
 					}
 					frameprocess = true;
-					pic.Image = Image.FromFile(fotoname);
+					// Read through memory, so that the file is not held open while the picture lives.
+					pic.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(fotoname)));
 					lock (_lock)
 					{
 						imgp = (Bitmap)pic.Image.Clone();

@@ -286,7 +286,7 @@ namespace WebCam
             Form1.paramVal.ParFind = cbFind.Checked;
             // Turning Find on also switches averaging on in the main window; turning Find off
             // leaves averaging as it is.
-            if (!Form1.mainForm.cbMitteln.Checked)
+            if (cbFind.Checked && !Form1.mainForm.cbMitteln.Checked)
                 Form1.mainForm.cbMitteln.Checked = true;
         }
 
@@ -297,7 +297,7 @@ namespace WebCam
 
         private void btLoad_Click(object sender, EventArgs e)
         {
-            OpenFileDialog f = new OpenFileDialog()
+            using OpenFileDialog f = new OpenFileDialog()
             {
                 Title = "Ini-File auswählen",
                 FileName = "WebCam.ini",

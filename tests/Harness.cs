@@ -43,6 +43,8 @@ namespace WebCam.Tests
 			Form1.Params.parSharp2 = [4, 6];
 			foreach (string flag in new[] { "dorestart", "dozoom", "restarted" })
 				typeof(Form1).GetField(flag, All)!.SetValue(null, false);
+			// A control touched off the thread that made it throws, as under a debugger on Windows.
+			Control.CheckForIllegalCrossThreadCalls = true;
 			Form = new Form1();
 			Form.Show();
 			if (cameras.Length > 0) Until(() => Shown() != null);
@@ -75,6 +77,7 @@ namespace WebCam.Tests
 			Set("imgc", previous);
 			Set("img2", null);
 			Call("VideoCaptureDevice_NewFrame2", null, null);
+			Until(() => Get<PictureBox>("pic").Image == frame);
 			return Shown()!;
 		}
 
@@ -136,21 +139,12 @@ namespace WebCam.Tests
 		public void Settled(float zoom) => Until(() => Get<float>("zoom") == zoom && !Get<bool>("dorestart"));
 
 		/// <summary>
-		/// A copy of the picture that pic shows now, or null; the worker may dispose the shown
-		/// bitmap at any time, so a copy that fails is tried again.
+		/// A copy of the picture that pic shows now, or null.
 		/// </summary>
 		public Bitmap? Shown()
 		{
-			for (int i = 0; i < 50; i++)
-			{
-				try
-				{
-					Image? image = Get<PictureBox>("pic").Image;
-					return image == null ? null : new Bitmap(image);
-				}
-				catch (Exception) { Thread.Sleep(2); }
-			}
-			return null;
+			Image? image = Get<PictureBox>("pic").Image;
+			return image == null ? null : new Bitmap(image);
 		}
 
 		/// <summary>
