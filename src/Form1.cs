@@ -594,18 +594,17 @@ namespace WebCam
 					// block 4 is 30 brighter than block 2, the left edge becomes 160.
 					if (paramVal.ParFind)
 					{   //wichtige Variablen: left_x, down_y, top_y, right_x
-						int imgw11 = img.Width;
-						int imgh11 = img.Height;
-						int imgw331 = imgw11 * 3;
-						int bls4 = 400;
-						int blk64 = 25;
+						int imgw = img.Width;
+						int imgh = img.Height;
+						int blockcnt = 400;
+						int blackcnt = 25;
 						int[] blockvalC = new int[256];
-						int blockanz = imgw11 / 40 + 1;
+						int blockanz = imgw / 40 + 1;
 						int[] blockvalx = new int[blockanz];            // Position Maximum Histogramm der Grauwerte auf der x-Achse in 40er Breite
 						int[] blackvalx = new int[blockanz];            // Position Minimum Histogramm der Grauwerte auf der x-Achse in 40er Breite
 						int blockwert(int x, int y)                     //	x ist die Spalte , y die Zeile ; Abfrage der Graustufe des Pixels [x,y]
 						{                                               //  ohne if, das sollte schneller sein
-							int pos = x * 3 + y * imgw331;
+							int pos = x * 3 + y * imgw3;
 							return (rgbValues[pos] + rgbValues[pos + 1] + rgbValues[pos + 2]) / 3;
 						}
 						///=======================  finde blockvalx, blackvalx  ========================
@@ -621,7 +620,7 @@ namespace WebCam
 							for (int p = 255; p > 0; p--)
 							{
 								k += blockvalC[p];
-								if (k >= bls4)
+								if (k >= blockcnt)
 								{
 									blockvalx[x / 40] = p;
 									p = 0;
@@ -632,7 +631,7 @@ namespace WebCam
 							for (int p = 0; p <= 255; p++)
 							{
 								k += blockvalC[p];
-								if (k >= blk64)
+								if (k >= blackcnt)
 								{
 									blackvalx[x / 40] = p;
 									p = 256;
@@ -641,7 +640,7 @@ namespace WebCam
 						}
 						///===========================================================
 						// Finde blockvaly, blackvaly
-						int blockanzy = imgh11 / 40 + 1;
+						int blockanzy = imgh / 40 + 1;
 						int[] blockvaly = new int[blockanzy];            // Position Maximum Histogramm der Grauwerte auf der y-Achse in 40er Breite
 						int[] blackvaly = new int[blockanzy];            // Position Minimum Histogramm der Grauwerte auf der y-Achse in 40er Breite
 						void getBlockY(int x, int y)
@@ -654,7 +653,7 @@ namespace WebCam
 							for (int p = 255; p > 0; p--)
 							{
 								k += blockvalC[p];
-								if (k >= bls4)
+								if (k >= blockcnt)
 								{
 									blockvaly[y / 40] = p;
 									p = 0;
@@ -664,7 +663,7 @@ namespace WebCam
 							for (int p = 0; p <= 255; p++)
 							{
 								k += blockvalC[p];
-								if (k >= blk64)
+								if (k >= blackcnt)
 								{
 									blackvaly[y / 40] = p;
 									p = 256;
@@ -674,10 +673,10 @@ namespace WebCam
 						///===========================================================
 						Array.Fill(blockvalx, 0);
 						Array.Fill(blackvalx, 0);
-						int ycs = (imgh11 - 40) / 2;
+						int ycs = (imgh - 40) / 2;
 						// Only whole blocks are filled and the trailing entries stay 0. Example:
 						// at 640 wide, blocks 0..14 are filled while 15 and 16 remain 0.
-						for (int xs = 0; xs < imgw11 - 40; xs += 40)
+						for (int xs = 0; xs < imgw - 40; xs += 40)
 						{
 							getBlockX(xs, ycs);
 						}
@@ -707,10 +706,10 @@ namespace WebCam
 									paramVal.ParFrame[2] = (i + 1) * 40 - 1;
 							}
 						}
-						int xxs = (imgw11 - 40) / 2;
+						int xxs = (imgw - 40) / 2;
 						Array.Fill(blockvaly, 0);
 						Array.Fill(blackvaly, 0);
-						for (int ys = 0; ys < imgh11 - 40; ys += 40)
+						for (int ys = 0; ys < imgh - 40; ys += 40)
 						{
 							getBlockY(xxs, ys);
 						}
