@@ -116,8 +116,6 @@ namespace WebCam
     float amount = sharpness / 10f;  
 
     // === 3. Sumowanie detalu do oryginału ===
-    byte[] src = (byte[])buffer.Clone();
-
     Parallel.For(0, height, y =>
     {
         int row = y * stride;
@@ -125,23 +123,23 @@ namespace WebCam
         {
             int idx = row + x * 3;
 
-            int origR = blurred[idx];
-            int origG = blurred[idx + 1];
-            int origB = blurred[idx + 2];
+            int blurR = blurred[idx];
+            int blurG = blurred[idx + 1];
+            int blurB = blurred[idx + 2];
 
-            int sharpR = src[idx];
-            int sharpG = src[idx + 1];
-            int sharpB = src[idx + 2];
+            int srcR = buffer[idx];
+            int srcG = buffer[idx + 1];
+            int srcB = buffer[idx + 2];
 
-            int detailR = sharpR - origR;
-            int detailG = sharpG - origG;
-            int detailB = sharpB - origB;
+            int detailR = srcR - blurR;
+            int detailG = srcG - blurG;
+            int detailB = srcB - blurB;
 
             // The result is src plus (src - blurred) * sharpness/10. With src 120, blurred 100 and
             // sharpness 15, that is 120 + 20*1.5 = 150. Sharpness 0 leaves the frame unchanged.
-            int outR = sharpR + (int)(detailR * amount);
-            int outG = sharpG + (int)(detailG * amount);
-            int outB = sharpB + (int)(detailB * amount);
+            int outR = srcR + (int)(detailR * amount);
+            int outG = srcG + (int)(detailG * amount);
+            int outB = srcB + (int)(detailB * amount);
 
             buffer[idx] = (byte)Math.Clamp(outR, 0, 255);
             buffer[idx + 1] = (byte)Math.Clamp(outG, 0, 255);
