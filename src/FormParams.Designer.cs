@@ -555,7 +555,7 @@ namespace WebCam
             this.udGrayBal.Size = new System.Drawing.Size(60, 32);
             this.udGrayBal.TabIndex = 45;
             this.udGrayBal.Value = new decimal(new int[] { 16, 0, 0, 0 });
-            this.udGrayBal.ValueChanged += new System.EventHandler(this.udRemed_ValueChanged);
+            this.udGrayBal.ValueChanged += new System.EventHandler(this.udGrayBal_ValueChanged);
             // 
             // udKontrastHmax
             // 

@@ -331,10 +331,7 @@ namespace WebCam
             }
         }
 
-        /// <summary>
-        /// Wired to udGrayBal's ValueChanged in the designer.
-        /// </summary>
-        private void udRemed_ValueChanged(object sender, EventArgs e)
+        private void udGrayBal_ValueChanged(object sender, EventArgs e)
         {
             Form1.paramVal.ParGrayBal = (int)udGrayBal.Value;
         }
