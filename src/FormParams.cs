@@ -300,7 +300,7 @@ namespace WebCam
             using OpenFileDialog f = new OpenFileDialog()
             {
                 Title = "Ini-File auswählen",
-                FileName = "WebCam.ini",
+                FileName = Form1.ininame,
                 Filter = "Ini-Dateien (*.ini)|*.ini;"
             };
 
@@ -319,7 +319,7 @@ namespace WebCam
         {
             using (SaveFileDialog f = new SaveFileDialog())
             {
-                f.FileName = "WebCam.ini";
+                f.FileName = Form1.ininame;
                 f.Filter = "Ini-Dateien (*.ini)|*.ini;";
                 f.Title = "Datei speichern unter";
                 f.OverwritePrompt = true;
