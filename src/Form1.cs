@@ -998,7 +998,6 @@ namespace WebCam
 				for (int d = 0; d < filterInfoCollection!.Count; d++)
 				{
 					cboCamera.SelectedIndex = d;
-					videoCaptureDevice = new VideoCaptureDevice();
 					videoCaptureDevice = new VideoCaptureDevice(filterInfoCollection![cboCamera.SelectedIndex].MonikerString);
 					if (videoCaptureDevice.VideoCapabilities.Length != 0)
 					{
